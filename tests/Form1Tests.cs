@@ -124,7 +124,6 @@ namespace CreateUser
 			Assert.Equal(new[] { "alice", "carol" }, Items());
 
 			Start(null, null);
-			Field("cbUser").Text = "bob";
 			Assert.Equal("NO USERS", Click("butDelete"));
 		}
 
