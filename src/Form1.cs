@@ -326,6 +326,8 @@ namespace CreateUser
 				string[]ID = new string[1000];
 				while((line=sr.ReadLine())!=null)
 				{
+					if (x == ID.Length)
+						Array.Resize(ref ID, x * 2);
 					ID[x] = line;
 					sr.ReadLine();
 					x++;
@@ -409,6 +411,8 @@ namespace CreateUser
 			catch(Exception ee)
 			{
 				Console.Out.WriteLine(ee.ToString());
+				MessageBox.Show(ee.Message,"Account Error",
+					MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}//appendFile
 
@@ -484,9 +488,10 @@ namespace CreateUser
 					{
 						if( cbUser.Text.ToString() != sLine )
 						{
-							//put everything back in
+							//put everything back in, the name and its password
 							userItem[i] = sLine;
-							i++;
+							userItem[i + 1] = sr.ReadLine();
+							i += 2;
 						}
 						else
 						{
@@ -590,6 +595,7 @@ namespace CreateUser
 				sw.Close();
 				
 				sfullname = @"C:\WebRoot\port.js";
+				Directory.CreateDirectory(@"C:\WebRoot\");
 				fi = new FileInfo(sfullname);
 				fi.Delete();
 				sw =new StreamWriter(sfullname, true);

@@ -117,10 +117,11 @@ namespace CreateUser
 		[Fact]
 		public void DeleteRemovesChosenAccount()
 		{
-			Start("alice\npw1\nbob\npw2\ncarol\npw3\n", null);
+			//alice's password is the name being deleted
+			Start("alice\nbob\nbob\npw2\ncarol\npw3\n", null);
 			Field("cbUser").Text = "bob";
 			Assert.Null(Click("butDelete"));
-			Assert.Equal(new[] { "alice", "pw1", "carol", "pw3" }, File.ReadAllLines(Users));
+			Assert.Equal(new[] { "alice", "bob", "carol", "pw3" }, File.ReadAllLines(Users));
 			Assert.Equal(new[] { "alice", "carol" }, Items());
 
 			Start(null, null);
