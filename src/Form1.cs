@@ -346,7 +346,7 @@ namespace CreateUser
 				{
 					foreach( string Uname in ID )
 					{
-						if( Uname == cbUser.Text.ToString() )
+						if( Uname == cbUser.Text )
 						{
 							isValid = false;
 							MessageBox.Show("An account has already been created for " + Uname,
@@ -486,7 +486,7 @@ namespace CreateUser
 					// the file is reached.
 					while ((sLine = sr.ReadLine()) != null) 
 					{
-						if( cbUser.Text.ToString() != sLine )
+						if( cbUser.Text != sLine )
 						{
 							//put everything back in, the name and its password
 							userItem[i] = sLine;
