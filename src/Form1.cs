@@ -244,7 +244,7 @@ namespace CreateUser
 			this.lblLiveVideoPort.TabIndex = 16;
 			this.lblLiveVideoPort.Text = "Rensanor Live Video Port:";
 			this.lblLiveVideoPort.Visible = false;
-			this.lblLiveVideoPort.Click += new System.EventHandler(this.label1_Click);
+			this.lblLiveVideoPort.Click += new System.EventHandler(this.lblLiveVideoPort_Click);
 			// 
 			// Form1
 			// 
@@ -680,7 +680,7 @@ namespace CreateUser
 			}
 		}
 
-		private void label1_Click(object sender, System.EventArgs e)
+		private void lblLiveVideoPort_Click(object sender, System.EventArgs e)
 		{
 		
 		}
