@@ -39,8 +39,7 @@ namespace CreateUser
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			string sfullname = m_spath + m_sUser;
-			getUsers(sfullname);
+			getUsers(m_spath + m_sUser);
 			CreatePortFile(m_spath + m_sPort);
 		}
 
@@ -433,7 +432,7 @@ namespace CreateUser
 				while ((s = sr.ReadLine()) != null) 
 				{
 					cbUser.Items.Add(s);
-					s = sr.ReadLine();
+					sr.ReadLine();
 				}
 				sr.Close();
 			}
@@ -496,7 +495,7 @@ namespace CreateUser
 						else
 						{
 							//read the password line and forget it
-							sLine = sr.ReadLine();
+							sr.ReadLine();
 							i++;
 						}//if
 					}//while
@@ -638,12 +637,9 @@ namespace CreateUser
 			// The using statement also closes the StreamReader.
 			using (StreamReader sr = File.OpenText(FILE_NAME)) 
 			{
-				string s = sr.ReadLine();
-				tbPort.Text = s;
-				s = sr.ReadLine();
-				tbPort2.Text = s;
-				s = sr.ReadLine();
-				tbPort3.Text = s;
+				tbPort.Text = sr.ReadLine();
+				tbPort2.Text = sr.ReadLine();
+				tbPort3.Text = sr.ReadLine();
 				sr.Close();
 			}
 
